@@ -8,7 +8,7 @@ namespace DorlaTor
 	/// IDs.
 	/// </summary>
 	[ComImport]
-	[Guid("7075CC64-F056-11D0-A34B-000000000000"), TypeIdentifier]
+	[Guid("7075CC64-F056-11D0-A34B-000000000000")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface IWorkSpace
 	{

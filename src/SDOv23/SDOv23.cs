@@ -538,4 +538,10 @@ namespace SDOv23
         sdoSopProforma,
         sdoPopProforma
     }
+    [Guid("EE911259-99E4-45BD-8696-C13D33ECE137"), ComVisible(true)]
+    public enum sdoLedgerTypes
+    {
+        sdoLedgerSales,
+        sdoLedgerPurchase
+    }
 }
