@@ -123,13 +123,13 @@ namespace DorlaTor
 	{
 		public Dictionary<string, object> Header { get; } = new();
 		public Items Items { get; } = new();
-		/// <summary>0 posts to the customers (sales), 1 to the suppliers (purchase).</summary>
+		/// <summary>An sdoLedgerTypes value: sdoLedgerSales posts to the customers, sdoLedgerPurchase to the suppliers.</summary>
 		public int LedgerType { get; set; }
 
 		public bool Update()
 		{
 			Header.TryGetValue("ACCOUNT_REF", out object accRef);
-			Dictionary<string, object> record = (LedgerType == 1 ? suppliers : customers).Find(r => r["ACCOUNT_REF"].Equals(accRef));
+			Dictionary<string, object> record = (LedgerType == (int)SDOv23.sdoLedgerTypes.sdoLedgerPurchase ? suppliers : customers).Find(r => r["ACCOUNT_REF"].Equals(accRef));
 			if (record == null || Items.Count == 0)
 				return false;
 			foreach (Dictionary<string, object> line in Items)
